@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class EnemyMovement : MonoBehaviour
+{
+    public Transform player; // Set by SpawnManager when the enemy spawns
+}
